@@ -11,7 +11,7 @@ namespace UnityEngine
 
 	public struct Color32
 	{
-		public byte r, g, b, a;
+		public byte r;
 	}
 
 	public class Component
