@@ -29,7 +29,7 @@ public class Effects : MonoBehaviour {
 		skinID = PlayerPrefs.GetInt("skinID");
 		SetCarColor();
 
-		currentInstance = (GameObject) Instantiate(Prefabs[skinID], transform.position, new Quaternion()); // Instantiate the prefab
+		currentInstance = Instantiate(Prefabs[skinID], transform.position, new Quaternion()); // Instantiate the prefab
 		PSMeshRendererUpdater MeshEffect = currentInstance.GetComponent<PSMeshRendererUpdater>(); // get our scripts reference
 		MeshEffect.UpdateMeshEffect(Car);
 
@@ -62,7 +62,7 @@ public class Effects : MonoBehaviour {
 		if (currentInstance!= null)
 			Destroy(currentInstance);
 
-		currentInstance = (GameObject) Instantiate(Prefabs[pickedID], transform.position, new Quaternion()); // Instantiate the prefab
+		currentInstance = Instantiate(Prefabs[pickedID], transform.position, new Quaternion()); // Instantiate the prefab
 
 		PSMeshRendererUpdater MeshEffect = currentInstance.GetComponent<PSMeshRendererUpdater>(); // get our scripts reference
 
