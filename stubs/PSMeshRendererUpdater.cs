@@ -3,10 +3,7 @@ using UnityEngine;
 
 public class PSMeshRendererUpdater : MonoBehaviour
 {
-	public GameObject meshObject;
-
 	public void UpdateMeshEffect(GameObject obj)
 	{
-		meshObject = obj;
 	}
 }
